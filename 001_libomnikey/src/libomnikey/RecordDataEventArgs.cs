@@ -1,0 +1,9 @@
+using System;
+
+namespace libOmniKey
+{
+    public class RecordDataEventArgs : EventArgs
+    {
+        public string RFID {get;set;}
+    }
+}
