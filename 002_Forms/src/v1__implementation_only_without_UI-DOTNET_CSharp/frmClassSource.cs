@@ -773,6 +773,7 @@ namespace NFC_RFID_Reader
             this.cbSaveSession.TabIndex = 9;
             this.cbSaveSession.Text = "Save Session";
             this.cbSaveSession.UseVisualStyleBackColor = true;
+            this.cbSaveSession.CheckedChanged += new System.EventHandler(this.cbSaveSession_CheckedChanged);
             // 
             // cbUserComment
             // 
@@ -787,6 +788,7 @@ namespace NFC_RFID_Reader
             this.cbUserComment.TabIndex = 12;
             this.cbUserComment.Text = "Enable comments field";
             this.cbUserComment.UseVisualStyleBackColor = true;
+            this.cbUserComment.CheckedChanged += new System.EventHandler(this.cbUserComment_CheckedChanged);
             // 
             // btnSelect
             // 
