@@ -1,0 +1,48 @@
+using System.Drawing;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using NFC_RFID_Reader.Properties;
+using Xunit;
+
+namespace NFC_RFID_Reader.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStartListsReadersAndServesTCP()
+        {
+            RunningApp.ResetSettings(false);
+            using (var app = new RunningApp())
+            using (var client = new TcpClient())
+            {
+                Assert.StartsWith("Valbelio NFC Tag Reader V: ", app.Form.Text);
+                Wait.For(() => app.Invoke(() => app.Form.Size) == app.Form.MaximumSize);
+                Assert.True(app.Invoke(() => app.Get<ComboBox>("cboReaders").Items.Contains(VirtualTag.Reader)));
+                client.Connect(IPAddress.Loopback, Settings.Default.InterfacePort);
+                Assert.NotNull(Wait.For(() => app.Get<TcpClient>("m_ClientConnection")));
+            }
+        }
+
+        [Fact]
+        public void AfterSaveTheNextStartIsSmallAndConnected()
+        {
+            RunningApp.ResetSettings(false);
+            using (var app = new RunningApp())
+            {
+                app.Invoke(() => app.Get<ComboBox>("cboReaders").SelectedItem = VirtualTag.Reader);
+                app.Click("btnConnect");
+                Wait.For(() => app.Light("lblStatus") == Color.Green);
+                app.Click("btnSave");
+                Wait.For(() => !Settings.Default.FirstTimeUse);
+            }
+
+            Settings.Default.Reload();
+            using (var app = new RunningApp())
+            {
+                Wait.For(() => app.Invoke(() => app.Form.Size) == app.Form.MinimumSize);
+                Wait.For(() => app.Light("lblStatus") == Color.Green);
+            }
+        }
+    }
+}
