@@ -63,7 +63,7 @@ namespace NFC_RFID_Reader
             // 
             // cboTerminator
             // 
-            this.cboTerminator.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "UseTerminatingChar", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboTerminator.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "UseTerminatingChar", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.cboTerminator.Enabled = global::NFC_RFID_Reader.Properties.Settings.Default.UseTerminatingChar;
             this.cboTerminator.FormattingEnabled = true;
             this.cboTerminator.Items.AddRange(new object[] {
@@ -80,7 +80,7 @@ namespace NFC_RFID_Reader
             // 
             // cboPrefix
             // 
-            this.cboPrefix.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "UsePrefixChar", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cboPrefix.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "UsePrefixChar", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.cboPrefix.Enabled = global::NFC_RFID_Reader.Properties.Settings.Default.UsePrefixChar;
             this.cboPrefix.FormattingEnabled = true;
             this.cboPrefix.Items.AddRange(new object[] {

@@ -780,7 +780,7 @@ namespace NFC_RFID_Reader
             this.cbUserComment.AutoSize = true;
             this.cbUserComment.Checked = global::NFC_RFID_Reader.Properties.Settings.Default.UserComment;
             this.cbUserComment.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::NFC_RFID_Reader.Properties.Settings.Default, "UserComment", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.cbUserComment.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "SaveSessionFile", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cbUserComment.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "SaveSessionFile", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.cbUserComment.Enabled = global::NFC_RFID_Reader.Properties.Settings.Default.SaveSessionFile;
             this.cbUserComment.Location = new System.Drawing.Point(5, 35);
             this.cbUserComment.Name = "cbUserComment";
@@ -792,7 +792,7 @@ namespace NFC_RFID_Reader
             // 
             // btnSelect
             // 
-            this.btnSelect.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "SaveSessionFile", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.btnSelect.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "SaveSessionFile", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.btnSelect.Enabled = global::NFC_RFID_Reader.Properties.Settings.Default.SaveSessionFile;
             this.btnSelect.Location = new System.Drawing.Point(272, 12);
             this.btnSelect.Name = "btnSelect";
@@ -899,7 +899,7 @@ namespace NFC_RFID_Reader
             // 
             // btnComSettings
             // 
-            this.btnComSettings.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "SendDataToCommPort", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.btnComSettings.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::NFC_RFID_Reader.Properties.Settings.Default, "SendDataToCommPort", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.btnComSettings.Enabled = global::NFC_RFID_Reader.Properties.Settings.Default.SendDataToCommPort;
             this.btnComSettings.Location = new System.Drawing.Point(271, 42);
             this.btnComSettings.Name = "btnComSettings";
