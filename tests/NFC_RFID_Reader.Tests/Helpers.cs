@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -53,7 +55,12 @@ namespace NFC_RFID_Reader.Tests
         /// </summary>
         public static void ResetSettings(bool connected)
         {
-            Settings.Default.Reset();
+            // each to its default (Mono's Reset only reloads what was saved)
+            foreach (SettingsProperty property in Settings.Default.Properties)
+            {
+                Settings.Default[property.Name] = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)property.DefaultValue);
+            }
+
             if (connected)
             {
                 Settings.Default.FirstTimeUse = false;
