@@ -86,6 +86,7 @@ namespace PCSC
 
         internal const uint SCARD_S_SUCCESS = 0;
         internal const uint SCARD_E_CANCELLED = 0x80100002;
+        internal const uint SCARD_E_TIMEOUT = 0x8010000A;
         internal const uint SCARD_E_NO_READERS_AVAILABLE = 0x8010002E;
         internal const uint SCARD_STATE_PRESENT = 0x20;
 
@@ -211,10 +212,16 @@ namespace PCSC.Monitoring
             {
                 while (true)
                 {
-                    uint code = PCSCLite.Check(PCSCLite.SCardGetStatusChange(this.m_Context.Handle, new IntPtr(0xFFFFFFFF), states, (IntPtr)1), PCSCLite.SCARD_E_CANCELLED);
+                    // a wait of a second at a time, so that the runtime can end the thread when the program ends
+                    uint code = PCSCLite.Check(PCSCLite.SCardGetStatusChange(this.m_Context.Handle, (IntPtr)1000, states, (IntPtr)1), PCSCLite.SCARD_E_CANCELLED, PCSCLite.SCARD_E_TIMEOUT);
                     if (code == PCSCLite.SCARD_E_CANCELLED || this.m_Disposed)
                     {
                         break;
+                    }
+
+                    if (code == PCSCLite.SCARD_E_TIMEOUT)
+                    {
+                        continue;
                     }
 
                     bool wasPresent = (states[0].CurrentState.ToInt64() & PCSCLite.SCARD_STATE_PRESENT) != 0;
