@@ -37,6 +37,7 @@ namespace NFC_RFID_Reader.Tests
                 Wait.For(() => !Settings.Default.FirstTimeUse);
             }
 
+            // the next start reads what the first one saved
             Settings.Default.Reload();
             using (var app = new RunningApp())
             {
