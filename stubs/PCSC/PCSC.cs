@@ -9,25 +9,19 @@ namespace PCSC
 {
     public enum SCardScope
     {
-        User = 0,
-        Terminal = 1,
         System = 2
     }
 
     public enum SCardShareMode
     {
-        Exclusive = 1,
-        Shared = 2,
-        Direct = 3
+        Shared = 2
     }
 
     [Flags]
     public enum SCardProtocol
     {
-        Unset = 0,
         T0 = 1,
-        T1 = 2,
-        Raw = 4
+        T1 = 2
     }
 
     /// <summary>
