@@ -35,11 +35,7 @@ namespace NFC_RFID_Reader.Tests
             {
                 Assert.Equal(Color.Green, app.Light("lblComPort"));
                 Assert.Equal(19200, app.Get<AxVSPortAx>("axVSPortAx1").Baudrate);
-                Wait.For(() => app.Light("lblStatus") == Color.Green);
-                using (new VirtualTag("0000001234567890"))
-                {
-                    Wait.For(() => app.RFID() == "1234567890");
-                }
+                app.ReadTag("0000001234567890", "1234567890");
 
                 using (var port = new StreamReader(new FileStream(this.m_PortFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {

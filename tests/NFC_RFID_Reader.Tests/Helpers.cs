@@ -118,9 +118,16 @@ namespace NFC_RFID_Reader.Tests
             return this.Invoke(() => this.Get<Label>(label).BackColor);
         }
 
-        public string RFID()
+        /// <summary>
+        /// Once the reader is connected, a tag holding the text is read until frmMain shows the RFID, then taken away.
+        /// </summary>
+        public void ReadTag(string text, string rfid)
         {
-            return this.Invoke(() => this.Get<Label>("lblRFID").Text);
+            Wait.For(() => this.Light("lblStatus") == Color.Green);
+            using (new VirtualTag(text))
+            {
+                Wait.For(() => this.Invoke(() => this.Get<Label>("lblRFID").Text) == rfid);
+            }
         }
 
         /// <summary>

@@ -23,15 +23,6 @@ namespace NFC_RFID_Reader.Tests
             RunningApp.ResetSettings(true);
         }
 
-        private static void ReadTag(RunningApp app)
-        {
-            Wait.For(() => app.Light("lblStatus") == Color.Green);
-            using (new VirtualTag("000000" + RFID))
-            {
-                Wait.For(() => app.RFID() == RFID);
-            }
-        }
-
         private static TcpClient ConnectClient(RunningApp app)
         {
             var client = new TcpClient();
@@ -58,7 +49,7 @@ namespace NFC_RFID_Reader.Tests
                 });
                 using (var client = ConnectClient(app))
                 {
-                    ReadTag(app);
+                    app.ReadTag("000000" + RFID, RFID);
                     var received = new byte[64];
                     client.ReceiveTimeout = 5000;
                     Assert.Equal("\u0002" + RFID + "\r", Encoding.ASCII.GetString(received, 0, client.GetStream().Read(received, 0, received.Length)));
@@ -72,7 +63,7 @@ namespace NFC_RFID_Reader.Tests
             using (var app = new RunningApp())
             using (var client = ConnectClient(app))
             {
-                ReadTag(app);
+                app.ReadTag("000000" + RFID, RFID);
                 Thread.Sleep(500);
                 Assert.Equal(0, client.Available);
             }
@@ -84,7 +75,7 @@ namespace NFC_RFID_Reader.Tests
             using (var app = new RunningApp())
             {
                 app.Invoke(() => app.Get<RadioButton>("rbSendToClipboard").Checked = true);
-                ReadTag(app);
+                app.ReadTag("000000" + RFID, RFID);
                 Assert.Equal(RFID, app.Invoke(() => Clipboard.GetText()));
             }
         }
@@ -105,7 +96,7 @@ namespace NFC_RFID_Reader.Tests
                     text.Focus();
                     return text;
                 });
-                ReadTag(app);
+                app.ReadTag("000000" + RFID, RFID);
                 Wait.For(() => app.Invoke(() => box.Text) == RFID);
             }
         }
@@ -122,7 +113,7 @@ namespace NFC_RFID_Reader.Tests
                     app.Get<CheckBox>("cbUserComment").Checked = true;
                     return app.Get<TextBox>("txtComment").Text = "note";
                 });
-                ReadTag(app);
+                app.ReadTag("000000" + RFID, RFID);
             }
 
             string line = Assert.Single(File.ReadAllLines(Settings.Default.SessionFile));
