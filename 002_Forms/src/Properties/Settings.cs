@@ -16,8 +16,24 @@ namespace NFC_RFID_Reader.Properties
         protected override void OnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             base.OnPropertyChanged(sender, e);
-            var changed = typeof(Settings).GetField(e.PropertyName + "Changed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            (changed?.GetValue(this) as System.EventHandler)?.Invoke(this, e);
+            switch (e.PropertyName)
+            {
+                case "SaveSessionFile":
+                    this.SaveSessionFileChanged?.Invoke(this, e);
+                    break;
+                case "SendDataToCommPort":
+                    this.SendDataToCommPortChanged?.Invoke(this, e);
+                    break;
+                case "UsePrefixChar":
+                    this.UsePrefixCharChanged?.Invoke(this, e);
+                    break;
+                case "UseTerminatingChar":
+                    this.UseTerminatingCharChanged?.Invoke(this, e);
+                    break;
+                case "AllwaysOnTop":
+                    this.AllwaysOnTopChanged?.Invoke(this, e);
+                    break;
+            }
         }
 
         protected override void OnSettingsSaving(object sender, System.ComponentModel.CancelEventArgs e)
