@@ -13,14 +13,27 @@ namespace NFC_RFID_Reader.Tests
         public void FirstStartListsReadersAndServesTCP()
         {
             RunningApp.ResetSettings(false);
-            using (var app = new RunningApp())
-            using (var client = new TcpClient())
+            Settings.Default.SendDataNone = false;
+            Settings.Default.SendToTCP = true;
+
+            // as under a debugger: a control set off the UI thread throws
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                Assert.StartsWith("Valbelio NFC Tag Reader V: ", app.Form.Text);
-                Wait.For(() => app.Invoke(() => app.Form.Size) == app.Form.MaximumSize);
-                Assert.True(app.Invoke(() => app.Get<ComboBox>("cboReaders").Items.Contains(VirtualTag.Reader)));
-                client.Connect(IPAddress.Loopback, Settings.Default.InterfacePort);
-                Assert.NotNull(Wait.For(() => app.Get<TcpClient>("m_ClientConnection")));
+                using (var app = new RunningApp())
+                using (var client = new TcpClient())
+                {
+                    Assert.StartsWith("Valbelio NFC Tag Reader V: ", app.Form.Text);
+                    Wait.For(() => app.Invoke(() => app.Form.Size) == app.Form.MaximumSize);
+                    Assert.True(app.Invoke(() => app.Get<ComboBox>("cboReaders").Items.Contains(VirtualTag.Reader)));
+                    client.Connect(IPAddress.Loopback, Settings.Default.InterfacePort);
+                    Assert.NotNull(Wait.For(() => app.Get<TcpClient>("m_ClientConnection")));
+                    Assert.Equal(Color.Green, app.Light("lblComPort"));
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
             }
         }
 

@@ -180,7 +180,7 @@ namespace NFC_RFID_Reader
         {
             if (NFC_RFID_Reader.Properties.Settings.Default.SendToTCP == true)
             {
-                lblComPort.BackColor = Color.Green;
+                lblComPort.Invoke(new MethodInvoker(() => { lblComPort.BackColor = Color.Green; }));
             }
             this.m_Server.BeginAcceptTcpClient(HandleConnection, this.m_Server);
             m_ClientConnection = m_Server.EndAcceptTcpClient(result);
