@@ -68,13 +68,16 @@ namespace NFC_RFID_Reader.Tests
             }
         }
 
-        public RunningApp()
+        public RunningApp(TcpListener usedPort = null)
         {
             // a port of its own, as the ports of a program that ended are free again
-            var listener = new TcpListener(IPAddress.Loopback, 0);
+            var listener = usedPort ?? new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Settings.Default.InterfacePort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            if (usedPort == null)
+            {
+                listener.Stop();
+            }
 
             // a start reads the saved settings
             Settings.Default.Save();

@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using NFC_RFID_Reader.Properties;
 using Xunit;
@@ -35,6 +37,25 @@ namespace NFC_RFID_Reader.Tests
             {
                 Control.CheckForIllegalCrossThreadCalls = false;
             }
+        }
+
+        [Fact]
+        public async Task AUsedTCPPortIsToldAndTheReaderStillConnects()
+        {
+            RunningApp.ResetSettings(true);
+            var used = new TcpListener(IPAddress.Any, 0);
+            var message = Task.Run(() =>
+            {
+                var box = Wait.For(() => Application.OpenForms.Count > 1 ? Application.OpenForms[1] : null);
+                box.Invoke(new Action(box.Close));
+            });
+            using (var app = new RunningApp(used))
+            {
+                await message;
+                Wait.For(() => app.Light("lblStatus") == Color.Green);
+            }
+
+            used.Stop();
         }
 
         [Fact]

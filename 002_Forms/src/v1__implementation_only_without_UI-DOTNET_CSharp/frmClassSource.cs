@@ -171,9 +171,16 @@ namespace NFC_RFID_Reader
 
         private void StartTCPServer()
         {
-           this.m_Server = new TcpListener(IPAddress.Any, NFC_RFID_Reader.Properties.Settings.Default.InterfacePort);
-           this.m_Server.Start();
-           this.m_Server.BeginAcceptTcpClient(HandleConnection, this.m_Server);
+           try
+           {
+               this.m_Server = new TcpListener(IPAddress.Any, NFC_RFID_Reader.Properties.Settings.Default.InterfacePort);
+               this.m_Server.Start();
+               this.m_Server.BeginAcceptTcpClient(HandleConnection, this.m_Server);
+           }
+           catch (Exception e)
+           {
+               System.Windows.Forms.MessageBox.Show("Error starting TCP server. " + e.Message);
+           }
         }
 
         private void HandleConnection(IAsyncResult result)
