@@ -70,7 +70,7 @@ namespace NFC_RFID_Reader.Tests
 
         public RunningApp(TcpListener usedPort = null)
         {
-            // a port of its own, as the ports of a program that ended are free again
+            // a port of its own, as the ports of a program that ended are free again (or the one in use, held)
             var listener = usedPort ?? new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Settings.Default.InterfacePort = ((IPEndPoint)listener.LocalEndpoint).Port;
