@@ -132,7 +132,7 @@ namespace libOmniKey
                     //Read blocks 3 to 6 of the tag
                     for (int i = 3; i < 7; i++)
                     {
-                        var apduReadBlock2 = new CommandApdu(IsoCase.Case2Short, isoReader.ActiveProtocol)
+                        var apduReadBlock = new CommandApdu(IsoCase.Case2Short, isoReader.ActiveProtocol)
                         {
                             CLA = 0xff,
                             INS = 0xB0,
@@ -141,7 +141,7 @@ namespace libOmniKey
                             Le = 0
                         };
 
-                        var response = isoReader.Transmit(apduReadBlock2);
+                        var response = isoReader.Transmit(apduReadBlock);
                         if(response.GetData() != null)
                         {
                             m_ReadBuffer += System.Text.Encoding.UTF8.GetString(response.GetData());
