@@ -397,8 +397,7 @@ namespace NFC_RFID_Reader
             {
                 if (m_ClientConnection != null && m_ClientConnection.Connected ==true)
                 {
-                    byte[] strBytes = new byte[data.Length];
-                    strBytes = System.Text.Encoding.Default.GetBytes(data);
+                    byte[] strBytes = System.Text.Encoding.Default.GetBytes(data);
                     
                     
                         m_TCPStream.Write(strBytes, 0, strBytes.Length);
